@@ -1,9 +1,5 @@
 using System;
 using System.Windows.Forms;
-using DllShare.windows_forms.ListView;
-using DllShare.data;
-using DllShare.windows_forms;
-using DllShare.file;
 
 namespace BAKファイル削除 {
 	/////////////////////////////////////////////////////////////////////////////////////////////////
