@@ -199,10 +199,10 @@ namespace BAKファイル削除
                     { DirList.AddRange(Directory.EnumerateDirectories(NowDir)); }
                     catch { }
 
+                    List<CFileData> SelectFiles = new List<CFileData>();
                     try
                     {
                         var files = Directory.EnumerateFiles(NowDir, "*.BAK");
-                        List<CFileData> SelectFiles = new List<CFileData>();
                         foreach (var s in files)
                         {
                             if (StopReq == true)
@@ -251,10 +251,10 @@ namespace BAKファイル削除
                                 }
                             }
                         }
-                        if (SelectFiles.Count > 0)
-                            progress.Report(SelectFiles);
                     }
                     catch { }
+                    if (SelectFiles.Count > 0)
+                        progress.Report(SelectFiles);
                 }
             }
         }
@@ -282,15 +282,24 @@ namespace BAKファイル削除
         /// </summary>
         private void B_全て削除_Click(object sender, EventArgs e)
         {
+            List<DataGridViewRow> DeleteList = new List<DataGridViewRow>();
             Microsoft.VisualBasic.FileIO.RecycleOption No = Microsoft.VisualBasic.FileIO.RecycleOption.DeletePermanently;
             if (CB_ゴミ箱.Checked == true)
                 No = Microsoft.VisualBasic.FileIO.RecycleOption.SendToRecycleBin;
             foreach (DataGridViewRow Row in DGV_ファイル.Rows)
             {
                 string DelFileFullName = Row.Cells["C_FullName"].Value.ToString();
-                Microsoft.VisualBasic.FileIO.FileSystem.DeleteFile(DelFileFullName, Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, No);
+                try
+                { Microsoft.VisualBasic.FileIO.FileSystem.DeleteFile(DelFileFullName, Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, No); }
+                catch (OperationCanceledException)
+                { break; }
+                catch { }
+                //消えたファイルだけ一覧から外す
+                if (File.Exists(DelFileFullName) == false)
+                { DeleteList.Add(Row); }
             }
-            DGV_ファイル.Rows.Clear();
+            foreach (DataGridViewRow Row in DeleteList)
+            { DGV_ファイル.Rows.Remove(Row); }
         }
 
         /// <summary>
@@ -304,9 +313,15 @@ namespace BAKファイル削除
                 No = Microsoft.VisualBasic.FileIO.RecycleOption.SendToRecycleBin;
             foreach (DataGridViewRow Row in DGV_ファイル.SelectedRows)
             {
-                DeleteList.Add(Row);
                 string DelFileFullName = Row.Cells["C_FullName"].Value.ToString();
-                Microsoft.VisualBasic.FileIO.FileSystem.DeleteFile(DelFileFullName, Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, No);
+                try
+                { Microsoft.VisualBasic.FileIO.FileSystem.DeleteFile(DelFileFullName, Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, No); }
+                catch (OperationCanceledException)
+                { break; }
+                catch { }
+                //消えたファイルだけ一覧から外す
+                if (File.Exists(DelFileFullName) == false)
+                { DeleteList.Add(Row); }
             }
             foreach (DataGridViewRow Row in DeleteList)
             { DGV_ファイル.Rows.Remove(Row); }

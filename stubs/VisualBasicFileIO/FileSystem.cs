@@ -10,6 +10,8 @@ namespace Microsoft.VisualBasic.FileIO
     {
         public static void DeleteFile(string file, UIOption showUI, RecycleOption recycle)
         {
+            if (File.Exists(file) == false)
+                throw new FileNotFoundException("Could not find file '" + file + "'.", file);
             if (recycle == RecycleOption.DeletePermanently)
             {
                 File.Delete(file);

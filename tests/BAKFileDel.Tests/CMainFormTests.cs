@@ -177,10 +177,12 @@ namespace BAKファイル削除.Tests
         [Fact]
         public void 全て削除_完全に削除()
         {
-            string[] Files = { MakeFile("a.BAK", 730), MakeFile("b.BAK", 730) };
+            string[] Files = { MakeFile("a.BAK", 730), MakeFile("b.BAK", 730), MakeFile("c.BAK", 730) };
             ShowForm();
             Search("RB_1年以上前");
             Find<CheckBox>("CB_ゴミ箱").Checked = false;
+            //検索の後で消えたファイルがあっても残りは削除する
+            File.Delete(Files[1]);
             Find<Button>("B_全て削除").PerformClick();
 
             Assert.Empty(Names());
@@ -195,13 +197,16 @@ namespace BAKファイル削除.Tests
             MakeFile("b.BAK", 730);
             MakeFile("c.BAK", 730);
             MakeFile("d.BAK", 730);
+            string Vanished = MakeFile("e.BAK", 730);
             ShowForm();
             Search("RB_1年以上前");
             DataGridView DGV = Find<DataGridView>("DGV_ファイル");
             DGV.ClearSelection();
             foreach (DataGridViewRow Row in DGV.Rows)
-            { Row.Selected = (string)Row.Cells["C_ファイル名"].Value == "a.BAK" || (string)Row.Cells["C_ファイル名"].Value == "c.BAK"; }
+            { Row.Selected = (string)Row.Cells["C_ファイル名"].Value != "b.BAK" && (string)Row.Cells["C_ファイル名"].Value != "d.BAK"; }
             Find<CheckBox>("CB_ゴミ箱").Checked = true;
+            //検索の後で消えたファイルがあっても残りは削除する
+            File.Delete(Vanished);
             Find<Button>("B_選択ファイル削除").PerformClick();
 
             Assert.Equal(new[] { "b.BAK", "d.BAK" }, Names());
