@@ -216,7 +216,7 @@ namespace BAKファイル削除
                                 {
                                     //保存日を調べる
                                     var basefile = Directory.EnumerateFiles(NowDir, Path.GetFileNameWithoutExtension(fi.Name) + ".*");
-                                    bool nofind = false;
+                                    bool found = false;
                                     foreach (var s1 in basefile)
                                     {
                                         //完成しているファイルかどうか判定
@@ -226,7 +226,7 @@ namespace BAKファイル削除
                                             //保存日が同じだとしたら
                                             if (fi.CreationTime == basefi.CreationTime)
                                             {
-                                                nofind = true;
+                                                found = true;
                                                 //オリジナルファイルが指定日より前だったら
                                                 if (basefi.LastWriteTime < CheckTime)
                                                 {
@@ -238,7 +238,7 @@ namespace BAKファイル削除
                                             }
                                         }
                                     }
-                                    if (nofind == false)
+                                    if (found == false)
                                     {
                                         //こんだけ古かったら
                                         SelectFiles.Add(new CFileData(fi.FullName, fi.Name, fi.DirectoryName, fi.LastWriteTime.ToShortDateString(), "不明", fi.Length / 1000));
@@ -283,14 +283,14 @@ namespace BAKファイル削除
         private void B_全て削除_Click(object sender, EventArgs e)
         {
             List<DataGridViewRow> DeleteList = new List<DataGridViewRow>();
-            Microsoft.VisualBasic.FileIO.RecycleOption No = Microsoft.VisualBasic.FileIO.RecycleOption.DeletePermanently;
+            Microsoft.VisualBasic.FileIO.RecycleOption Recycle = Microsoft.VisualBasic.FileIO.RecycleOption.DeletePermanently;
             if (CB_ゴミ箱.Checked == true)
-                No = Microsoft.VisualBasic.FileIO.RecycleOption.SendToRecycleBin;
+                Recycle = Microsoft.VisualBasic.FileIO.RecycleOption.SendToRecycleBin;
             foreach (DataGridViewRow Row in DGV_ファイル.Rows)
             {
                 string DelFileFullName = Row.Cells["C_FullName"].Value.ToString();
                 try
-                { Microsoft.VisualBasic.FileIO.FileSystem.DeleteFile(DelFileFullName, Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, No); }
+                { Microsoft.VisualBasic.FileIO.FileSystem.DeleteFile(DelFileFullName, Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, Recycle); }
                 catch (OperationCanceledException)
                 { break; }
                 catch { }
@@ -308,14 +308,14 @@ namespace BAKファイル削除
         private void B_選択ファイル削除_Click(object sender, EventArgs e)
         {
             List<DataGridViewRow> DeleteList = new List<DataGridViewRow>();
-            Microsoft.VisualBasic.FileIO.RecycleOption No = Microsoft.VisualBasic.FileIO.RecycleOption.DeletePermanently;
+            Microsoft.VisualBasic.FileIO.RecycleOption Recycle = Microsoft.VisualBasic.FileIO.RecycleOption.DeletePermanently;
             if (CB_ゴミ箱.Checked == true)
-                No = Microsoft.VisualBasic.FileIO.RecycleOption.SendToRecycleBin;
+                Recycle = Microsoft.VisualBasic.FileIO.RecycleOption.SendToRecycleBin;
             foreach (DataGridViewRow Row in DGV_ファイル.SelectedRows)
             {
                 string DelFileFullName = Row.Cells["C_FullName"].Value.ToString();
                 try
-                { Microsoft.VisualBasic.FileIO.FileSystem.DeleteFile(DelFileFullName, Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, No); }
+                { Microsoft.VisualBasic.FileIO.FileSystem.DeleteFile(DelFileFullName, Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, Recycle); }
                 catch (OperationCanceledException)
                 { break; }
                 catch { }
