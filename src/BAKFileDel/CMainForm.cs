@@ -116,8 +116,7 @@ namespace BAKファイル削除
             //フォルダ選択
             FolderBrowserDialog dir = new FolderBrowserDialog()
             { Description = "ドライブまたはフォルダを指定してください。" };
-            DialogResult dp = dir.ShowDialog();
-            if (dp == DialogResult.OK == true)
+            if (dir.ShowDialog() == DialogResult.OK == true)
             { TB_Dir.Text = dir.SelectedPath; }
         }
 
@@ -135,18 +134,13 @@ namespace BAKファイル削除
             if (RB_All.Checked == true)
             {
                 //ドライブ探索
-                DriveInfo[] Drives = DriveInfo.GetDrives();
-                foreach (DriveInfo Drive in Drives)
+                foreach (DriveInfo Drive in DriveInfo.GetDrives())
                 {
                     //この時点で拡張子判断はしない
-                    bool NotTarget;
-                    if ((Drive.DriveType != DriveType.Fixed ||
+                    bool NotTarget = (Drive.DriveType != DriveType.Fixed ||
                         (CB_NoCDrive.Checked == true && Drive.Name.Contains(@"C:\") == true)) &&
                         !(CB_NoNetWork.Checked == false && Drive.DriveType == DriveType.Network) &&
-                        !(CB_NoRemovable.Checked == false && Drive.DriveType == DriveType.Removable))
-                        NotTarget = true;
-                    else
-                        NotTarget = false;
+                        !(CB_NoRemovable.Checked == false && Drive.DriveType == DriveType.Removable);
                     if (NotTarget == false) DirList.Add(Drive.Name);
                 }
             }
@@ -202,8 +196,7 @@ namespace BAKファイル削除
                     List<CFileData> SelectFiles = new List<CFileData>();
                     try
                     {
-                        var files = Directory.EnumerateFiles(NowDir, "*.BAK");
-                        foreach (var s in files)
+                        foreach (var s in Directory.EnumerateFiles(NowDir, "*.BAK"))
                         {
                             if (StopReq == true)
                                 break;
@@ -215,9 +208,8 @@ namespace BAKファイル削除
                                 if (Strict == true)
                                 {
                                     //保存日を調べる
-                                    var basefile = Directory.EnumerateFiles(NowDir, Path.GetFileNameWithoutExtension(fi.Name) + ".*");
                                     bool found = false;
-                                    foreach (var s1 in basefile)
+                                    foreach (var s1 in Directory.EnumerateFiles(NowDir, Path.GetFileNameWithoutExtension(fi.Name) + ".*"))
                                     {
                                         //完成しているファイルかどうか判定
                                         FileInfo basefi = new FileInfo(s1);
