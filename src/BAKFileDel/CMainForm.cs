@@ -320,7 +320,7 @@ namespace BAKファイル削除
         }
 
         /// <summary>
-        /// 종료 시 실행
+        /// 終了時の実行
         /// </summary>
         private void ExitAction()
         {
